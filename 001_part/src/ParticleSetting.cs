@@ -1,0 +1,64 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public partial class ParticleSetting : MonoBehaviour
+{
+	public ParticleSetting()
+	{
+		// Negative, so an attached light dims by 0.5 intensity per second.
+		LightIntensityMult = -0.5f;
+		LifeTime = 1;
+	}
+	
+	//
+	// Function: Start
+	// Description: This function is called on the frame when a script is enabled just before any of the Update methods is called the first time.
+	//
+	public virtual void Start()
+	{
+		timetemp = Time.time;
+		gameObject.transform.position = gameObject.transform.position + PositionOffset;
+		if(RandomRotation)
+		{
+			Quaternion _tempRotation = gameObject.transform.rotation;
+			// Each component is taken from a separate random rotation.
+			_tempRotation.x = UnityEngine.Random.rotation.x;
+			gameObject.transform.rotation = _tempRotation;
+			_tempRotation = gameObject.transform.rotation;
+			_tempRotation.y = UnityEngine.Random.rotation.y;
+			gameObject.transform.rotation = _tempRotation;
+			_tempRotation = gameObject.transform.rotation;
+			_tempRotation.z = UnityEngine.Random.rotation.z;
+			gameObject.transform.rotation = _tempRotation;
+		}
+	}
+	
+	//
+	// Function: Update
+	// Description: This function is called every frame, if the MonoBehaviour is enabled.
+	//
+	public virtual void Update()
+	{
+		// The object lives LifeTime seconds after Start. On expiry the follow-up effect spawns at
+		// its current pose.
+		if(!(Time.time <= timetemp + LifeTime))
+		{
+			if(SpawnEnd)
+			{
+				UnityEngine.GameObject particle = ((GameObject)UnityEngine.Object.Instantiate(SpawnEnd, transform.position, transform.rotation));
+			}
+			// Destroy takes effect at frame end, so the light update below still runs this frame.
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if(gameObject.GetComponent<Light>())
+		{
+			GetComponent<Light>().intensity = GetComponent<Light>().intensity + LightIntensityMult * UnityEngine.Time.deltaTime;
+		}
+	}
+
+	public virtual void Main()
+	{
+		
+	}
+}
