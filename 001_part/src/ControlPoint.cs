@@ -4,6 +4,11 @@ using System;
 [Serializable]
 public partial class ControlPoint : MonoBehaviour
 {
+	public float gizmoSize;
+	public bool spherePoint;
+	public Color sphereColor;
+	public float sphereScale;
+
 	/// <summary>
 	/// Default gizmoSize 0.5 scales every line and the sphere drawn below.
 	/// </summary>

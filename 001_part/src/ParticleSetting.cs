@@ -4,6 +4,13 @@ using System;
 [Serializable]
 public partial class ParticleSetting : MonoBehaviour
 {
+	public float LightIntensityMult;
+	public float LifeTime;
+	private float timetemp;
+	public Vector3 PositionOffset;
+	public bool RandomRotation;
+	public GameObject SpawnEnd;
+
 	public ParticleSetting()
 	{
 		// Negative, so an attached light dims by 0.5 intensity per second.

@@ -4,6 +4,20 @@ using System;
 [Serializable]
 public partial class SmoothFollow : MonoBehaviour
 {
+	public float distance;
+	public float height;
+	public float heightDamping;
+	public float rotationDamping;
+	public Transform target;
+	public Transform target2;
+	public Transform target3;
+	public Transform target4;
+	public Transform targetgreen;
+	public Transform targetbumble;
+	public Transform targetwhite;
+	public Transform Fight;
+	public Transform LevelComp;
+
 	public SmoothFollow()
 	{
 		distance = 10f;

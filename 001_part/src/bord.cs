@@ -4,6 +4,9 @@ using System;
 [Serializable]
 public partial class bord : MonoBehaviour
 {
+	public Camera cam;
+	public int type;
+
 	public bord()
 	{
 	}

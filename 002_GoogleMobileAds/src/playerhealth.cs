@@ -82,7 +82,7 @@ checking=false;
 	tm_enemy.text = Enemycounter.ToString();
 	// This is added once per frame, so the total grows with frame count rather than with time.
 	timehealth += CharterScript.timeSpawn;
-		if(LevelBarState.barstop)
+		if(bar.barstop)
 		{	
 			StartCoroutine("lvlfailed");
 

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's rifle: the fire button fires a bullet from the magazine, the zoom button toggles
+/// the scope.
+/// </summary>
+public class Gun : MonoBehaviour {
+	public static bool Zooming;
+	public GameObject Bullet;
+
+	void Start () {
+		Zooming = false;
+	}
+
+	public void Fire () {
+		if (playerhealth.Magzine > 0) {
+			Instantiate(Bullet, transform.position, transform.rotation);
+			playerhealth.Magzine--;
+			playerhealth.bulletcounter++;
+		}
+	}
+
+	public void Zoom () {
+		Zooming = !Zooming;
+	}
+}

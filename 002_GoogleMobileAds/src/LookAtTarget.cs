@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LookAtTarget : MonoBehaviour {
+	public Transform target;
+
+	void Update () {
+		if (target) {
+			transform.LookAt(target);
+		}
+	}
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class charterscript5 : MonoBehaviour {
+	public static bool lifeBarChecker;
+}
