@@ -84,6 +84,8 @@ namespace UnityEngine
 			return Euler((float)pitch, (float)yaw, 0f);
 		}
 
+		internal Quaternion inverse { get { return new Quaternion(-x, -y, -z, w); } }
+
 		internal Quaternion normalized
 		{
 			get

@@ -58,7 +58,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
-		internal bool activeSelf = true;
+		bool active = true;
 		internal readonly bool inScene;
 		internal readonly List<Component> components = new List<Component>();
 		public readonly Transform transform;
@@ -77,12 +77,14 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return this; } }
 
+		public bool activeSelf { get { return active; } }
+
 		public bool activeInHierarchy
 		{
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
-		public void SetActive(bool value) { activeSelf = value; }
+		public void SetActive(bool value) { active = value; }
 
 		public T GetComponent<T>() where T : class
 		{
@@ -125,7 +127,7 @@ namespace UnityEngine
 		{
 			GameObject copy = new GameObject(name, true);
 			copy.tag = tag;
-			copy.activeSelf = activeSelf;
+			copy.active = active;
 			copy.transform.position = transform.position;
 			copy.transform.rotation = transform.rotation;
 			copy.transform.localScale = transform.localScale;
@@ -255,19 +257,34 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// Position and rotation are kept relative to the parent, so children move with it; the scale is
+	/// the object's own.
+	/// </summary>
 	public class Transform : Component
 	{
-		public Vector3 position;
 		public Vector3 localScale = Vector3.one;
-		Quaternion orientation = Quaternion.identity;
+		Vector3 localPosition;
+		Quaternion localRotation = Quaternion.identity;
 		Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
 
-		public Quaternion rotation { get { return orientation; } set { orientation = value.normalized; } }
-		public Vector3 eulerAngles { get { return orientation.eulerAngles; } set { rotation = Quaternion.Euler(value.x, value.y, value.z); } }
-		public Vector3 forward { get { return orientation * Vector3.forward; } }
-		public Vector3 up { get { return orientation * Vector3.up; } }
-		public Vector3 right { get { return orientation * Vector3.right; } }
+		public Vector3 position
+		{
+			get { return parentTransform == null ? localPosition : parentTransform.position + parentTransform.rotation * localPosition; }
+			set { localPosition = parentTransform == null ? value : parentTransform.rotation.inverse * (value - parentTransform.position); }
+		}
+
+		public Quaternion rotation
+		{
+			get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
+			set { localRotation = parentTransform == null ? value.normalized : parentTransform.rotation.inverse * value.normalized; }
+		}
+
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value.x, value.y, value.z); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
+		public Vector3 up { get { return rotation * Vector3.up; } }
+		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Transform parent { get { return parentTransform; } }
 
 		public Transform root
@@ -280,21 +297,28 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>
+		/// The object keeps its place in the world.
+		/// </summary>
 		public void SetParent(Transform p)
 		{
+			Vector3 worldPosition = position;
+			Quaternion worldRotation = rotation;
 			if (parentTransform != null) parentTransform.children.Remove(this);
 			parentTransform = p;
 			if (p != null) p.children.Add(this);
+			position = worldPosition;
+			rotation = worldRotation;
 		}
 
 		public Transform GetChild(int index) { return children[index]; }
 
 		public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
 
-		public void Rotate(float x, float y, float z) { rotation = orientation * Quaternion.Euler(x, y, z); }
+		public void Rotate(float x, float y, float z) { rotation = rotation * Quaternion.Euler(x, y, z); }
 
 		public void Rotate(Vector3 eulers) { Rotate(eulers.x, eulers.y, eulers.z); }
 
-		public Vector3 TransformDirection(Vector3 direction) { return orientation * direction; }
+		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 	}
 }
