@@ -13,7 +13,6 @@ public static class Program {
 		Scene.Ui();
 		GameObject player = Scene.Player(camera);
 		GameObject enemy = Scene.Enemy("ene1", new Vector3(0, 0, 40));
-		player.GetComponent<playerhealth>().enemy1 = enemy;
 		Host.Frame();
 
 		Gun gun = player.transform.GetChild(0).GetComponent<Gun>();

@@ -67,7 +67,6 @@ public static class Scene {
 		playerhealth health = player.AddComponent<playerhealth>();
 		health.tm_enemy = Object("kills", "Untagged", Vector3.zero, camera).AddComponent<TextMesh>();
 		health.bullet = Object("rounds", "Untagged", Vector3.zero, camera).AddComponent<TextMesh>();
-		health.bulletfinish = Object("no rounds", "Untagged", Vector3.zero, camera).AddComponent<TextMesh>();
 		health.bloodscreen = Object("blood screen", "Untagged", Vector3.zero, camera);
 		health.bloodscreen.SetActive(false);
 		health.maincamera = camera;

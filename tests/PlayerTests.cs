@@ -11,7 +11,7 @@ public class PlayerTests {
 	public void HealthBarNarrowsUnderFireAndThePlayerDiesInASniperLevel () {
 		Level.Load(3);
 		Level.player.AddComponent<TimeController>();
-		Transform healthBar = Level.camera.transform.GetChild(6);
+		Transform healthBar = ((bar)Object.FindObjectOfType(typeof(bar))).transform;
 		Host.Frame();
 		GameObject fire = Chunks();
 		Host.Frame();
