@@ -34,6 +34,27 @@ public class PlayerTests {
 		Assert.Equal(0, Time.timeScale);
 	}
 
+	static void RunOutTheBar (int level, bool sniper) {
+		Level.Load(level);
+		if(sniper)
+			Level.player.AddComponent<TimeController>();
+		Host.Frame();
+		((bar)Object.FindObjectOfType(typeof(bar))).transform.localScale = new Vector3(0.004f, 1, 1);
+		Chunks();
+		Host.Run(2);
+	}
+
+	[Fact]
+	public void ALevelWithoutTimeControllerAfterASniperLevelHasNoSniperFailure () {
+		RunOutTheBar(3, true);
+		Assert.True(Level.Failed);
+		Host.sounds.Clear();
+		RunOutTheBar(9, false);
+		Assert.False(Level.Failed);
+		Assert.DoesNotContain(Host.sounds, sound => sound.clip.name == "death");
+		Assert.Equal(1, Time.timeScale);
+	}
+
 	[Fact]
 	public void DrainingBarFailsTheLevelAtZero () {
 		Level.Load(5);
