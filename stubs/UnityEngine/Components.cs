@@ -122,6 +122,5 @@ namespace UnityEngine.UI
 {
 	public class Text : Behaviour
 	{
-		public string text;
 	}
 }

@@ -46,9 +46,6 @@ namespace UnityEngine
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
-
-		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
 	}
 
 	public struct RaycastHit
@@ -87,7 +84,6 @@ namespace UnityEngine
 	{
 		public struct Drawing
 		{
-			public string shape;
 			public Color color;
 			public Vector3 from, to;
 			public float radius;
@@ -96,9 +92,9 @@ namespace UnityEngine
 		public static Color color;
 		public static readonly List<Drawing> drawn = new List<Drawing>();
 
-		public static void DrawLine(Vector3 from, Vector3 to) { drawn.Add(new Drawing { shape = "line", color = color, from = from, to = to }); }
+		public static void DrawLine(Vector3 from, Vector3 to) { drawn.Add(new Drawing { color = color, from = from, to = to }); }
 
-		public static void DrawSphere(Vector3 center, float radius) { drawn.Add(new Drawing { shape = "sphere", color = color, from = center, radius = radius }); }
+		public static void DrawSphere(Vector3 center, float radius) { drawn.Add(new Drawing { color = color, from = center, radius = radius }); }
 	}
 
 	public class WaitForSeconds
