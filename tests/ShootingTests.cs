@@ -187,7 +187,7 @@ public class ShootingTests {
 		Level.Load(5);
 		Level.Health.BulletMagnizine = 1;
 		Host.Frame();
-		Gun.Zooming = true;
+		Level.Gun.Zoom();
 		Level.Fire(Level.enemy.transform.position);
 		Assert.False(Gun.Zooming);
 		Host.Run(2);

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The player's rifle: the fire button fires a bullet from the magazine; Zooming is set while the
-/// scope is in.
+/// The player's rifle: the fire button fires a bullet from the magazine, the scope button's
+/// handler Zoom toggles the scope (Zooming is set while the scope is in).
 /// </summary>
 public class Gun : MonoBehaviour {
 	public static bool Zooming;
@@ -18,5 +18,9 @@ public class Gun : MonoBehaviour {
 			playerhealth.Magzine--;
 			playerhealth.bulletcounter++;
 		}
+	}
+
+	public void Zoom () {
+		Zooming = !Zooming;
 	}
 }
