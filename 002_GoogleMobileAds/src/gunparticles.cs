@@ -6,7 +6,6 @@ public class gunparticles : MonoBehaviour {
 	public GameObject chunks;
 	public GameObject clone;
 	public GameObject position;
-	public GameObject ourplayer;
 	public static bool playerlife = false;
 	public static bool check = true;
 	void Start () {
@@ -36,19 +35,5 @@ public class gunparticles : MonoBehaviour {
 		IEnumerator particleStart3(){
 		yield return new WaitForSeconds(0.5f);
 		check = true;
-	}
-	IEnumerator particleStart2(){
-		yield return new WaitForSeconds(0.1f);
-		clone = Instantiate<GameObject>(chunks,position.transform.position,position.transform.rotation);
-	}
-	IEnumerator particleStart(){
-			for(int i=0;i<=100;i++)
-			{
-				yield return new WaitForSeconds(0.5f);
-				print("fireeeeeee");
-				clone = Instantiate<GameObject>(chunks,position.transform.position,position.transform.rotation);
-
-			}
-
 	}
 }
