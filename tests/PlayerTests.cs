@@ -12,6 +12,7 @@ public class PlayerTests {
 		Level.Load(3);
 		Level.player.AddComponent<TimeController>();
 		Transform healthBar = ((bar)Object.FindObjectOfType(typeof(bar))).transform;
+		Host.sounds.Clear();
 		Host.Frame();
 		GameObject fire = Chunks();
 		Host.Frame();
@@ -32,6 +33,8 @@ public class PlayerTests {
 		Host.Run(1.4f);
 		Assert.True(Level.Failed);
 		Assert.Equal(0, Time.timeScale);
+		Assert.Single(Host.sounds, sound => sound.clip.name == "death");
+		Assert.Equal(2, Host.sounds.FindAll(sound => sound.clip.name == "reaction").Count);
 	}
 
 	static void RunOutTheBar (int level, bool sniper) {

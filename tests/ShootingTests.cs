@@ -66,12 +66,14 @@ public class ShootingTests {
 		Level.Fire(Level.enemy.transform.position + new Vector3(0, 1.25f, 0));
 		Host.Run(2.5f);
 		Assert.False(Level.Failed);
-		Assert.Equal(200, Level.ui.GetComponent<ScoreCalculator>().Score);
+		Assert.Equal(100, Level.ui.GetComponent<ScoreCalculator>().Score);
 
 		Level.Load(11);
 		Level.enemy.transform.GetChild(0).GetComponent<Hit_Head>().pene10 = Level.ui;
 		Host.Frame();
 		Level.Fire(Level.enemy.transform.position + new Vector3(0, 1.25f, 0));
+		Assert.False(Hit_Head.head1);
+		Assert.Equal(0, Level.ui.GetComponent<ScoreCalculator>().Score);
 		Host.Run(1.5f);
 		Assert.False(Level.Failed);
 		Host.Run(0.5f);

@@ -65,9 +65,8 @@ public class Hit_Head : AS_BulletHiter
         {
             if (hit.collider.gameObject.tag == "hit_head1")
             {
-                // The general checks below run as well, so in level 11 an allowed head shot scores
-                // twice, and a disallowed one still sets the flag and scores once while starting
-                // the failure.
+                // These four tags return after their own check, so the general checks below
+                // neither score an allowed shot twice nor flag and score a disallowed one.
                 if (!pene10)
                 {
                     head1 = true;
@@ -77,6 +76,7 @@ public class Hit_Head : AS_BulletHiter
                 {
                     StartCoroutine("lvlfailed");
                 }
+                return;
             }
 
             if (hit.collider.gameObject.tag == "hit_head4")
@@ -91,6 +91,7 @@ public class Hit_Head : AS_BulletHiter
                 {
                     StartCoroutine("lvlfailed");
                 }
+                return;
             }
 
             if (hit.collider.gameObject.tag == "hit_head7")
@@ -105,6 +106,7 @@ public class Hit_Head : AS_BulletHiter
                 {
                     StartCoroutine("lvlfailed");
                 }
+                return;
             }
 
             if (hit.collider.gameObject.tag == "hit_head10")
@@ -112,6 +114,7 @@ public class Hit_Head : AS_BulletHiter
                 head10 = true;
 
                 Sc.ScoreCalculateHeadShot();
+                return;
             }
         }
 

@@ -50,7 +50,9 @@ public class bar : MonoBehaviour {
 			// about 333 frames, and at 0.002 in 500.
 			if (Application.loadedLevel == 3) {
 				GetComponent<AudioSource> ().clip = reactionsound;
-				GetComponent<AudioSource> ().PlayOneShot (reactionsound);
+				// Once per burst of fire, as the flashing below.
+				if (!bloodchecker)
+					GetComponent<AudioSource> ().PlayOneShot (reactionsound);
 				transform.localScale += new Vector3 (-0.003f, 0, 0);
 				}
 			

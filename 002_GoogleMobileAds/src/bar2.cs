@@ -29,10 +29,11 @@ public class bar2 : MonoBehaviour {
 		
 		}
 
-		if (transform.localScale.x <= 0) {
-			// Clearing playerHealth stops further draining; the check below still passes each
-			// frame while the width stays at or below zero.
+		if (transform.localScale.x <= 0 && !barstop) {
+			// Clearing playerHealth stops further draining, and barstop keeps the failure to one
+			// start while the width stays at or below zero.
 			playerHealth=false;
+			barstop=true;
 
 			StartCoroutine("lvlfailed");
 		}

@@ -82,8 +82,9 @@ checking=false;
 	tm_enemy.text = Enemycounter.ToString();
 	// This is added once per frame, so the total grows with frame count rather than with time.
 	timehealth += CharterScript.timeSpawn;
-		if(bar.barstop)
+		if(bar.barstop && !barstop)
 		{	
+			barstop = true;
 			StartCoroutine("lvlfailed");
 
 		}
