@@ -6,7 +6,7 @@ public partial class ParticleSetting : MonoBehaviour
 {
 	public float LightIntensityMult;
 	public float LifeTime;
-	private float timetemp;
+	private float startTime;
 	public Vector3 PositionOffset;
 	public bool RandomRotation;
 	public GameObject SpawnEnd;
@@ -24,20 +24,20 @@ public partial class ParticleSetting : MonoBehaviour
 	//
 	public virtual void Start()
 	{
-		timetemp = Time.time;
+		startTime = Time.time;
 		gameObject.transform.position = gameObject.transform.position + PositionOffset;
 		if(RandomRotation)
 		{
-			Quaternion _tempRotation = gameObject.transform.rotation;
+			Quaternion rotation = gameObject.transform.rotation;
 			// Each component is taken from a separate random rotation.
-			_tempRotation.x = UnityEngine.Random.rotation.x;
-			gameObject.transform.rotation = _tempRotation;
-			_tempRotation = gameObject.transform.rotation;
-			_tempRotation.y = UnityEngine.Random.rotation.y;
-			gameObject.transform.rotation = _tempRotation;
-			_tempRotation = gameObject.transform.rotation;
-			_tempRotation.z = UnityEngine.Random.rotation.z;
-			gameObject.transform.rotation = _tempRotation;
+			rotation.x = UnityEngine.Random.rotation.x;
+			gameObject.transform.rotation = rotation;
+			rotation = gameObject.transform.rotation;
+			rotation.y = UnityEngine.Random.rotation.y;
+			gameObject.transform.rotation = rotation;
+			rotation = gameObject.transform.rotation;
+			rotation.z = UnityEngine.Random.rotation.z;
+			gameObject.transform.rotation = rotation;
 		}
 	}
 	
@@ -49,18 +49,18 @@ public partial class ParticleSetting : MonoBehaviour
 	{
 		// The object lives LifeTime seconds after Start. On expiry the follow-up effect spawns at
 		// its current pose.
-		if(!(Time.time <= timetemp + LifeTime))
+		if(Time.time > startTime + LifeTime)
 		{
 			if(SpawnEnd)
 			{
-				UnityEngine.GameObject particle = ((GameObject)UnityEngine.Object.Instantiate(SpawnEnd, transform.position, transform.rotation));
+				Instantiate(SpawnEnd, transform.position, transform.rotation);
 			}
 			// Destroy takes effect at frame end, so the light update below still runs this frame.
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
-		if(gameObject.GetComponent<Light>())
+		if(GetComponent<Light>())
 		{
-			GetComponent<Light>().intensity = GetComponent<Light>().intensity + LightIntensityMult * UnityEngine.Time.deltaTime;
+			GetComponent<Light>().intensity = GetComponent<Light>().intensity + LightIntensityMult * Time.deltaTime;
 		}
 	}
 

@@ -26,13 +26,13 @@ public partial class SmoothFollow : MonoBehaviour
 		rotationDamping = 3f;
 	}
 	
-	public new virtual void ChangeTarget()
+	public virtual void ChangeTarget()
 	{
-		target = (Transform)target2;
+		target = target2;
 		print("Target has changed");
 	}
 	
-	public new virtual void ChangeTarget2()
+	public virtual void ChangeTarget2()
 	{
 	}
 	
@@ -44,26 +44,26 @@ public partial class SmoothFollow : MonoBehaviour
 	{
 	}
 	
-	public new virtual void SetTargets(Transform obj)
+	public virtual void SetTargets(Transform obj)
 	{
-		target = (Transform)obj;
+		target = obj;
 	}
 	
 	/// <summary>
 	/// Each preset sets a target together with its own distance and height.
 	/// </summary>
-	public new virtual void SetTar()
+	public virtual void SetTar()
 	{
-		target = (Transform)target2;
-		Debug.Log((object)"Changed ");
+		target = target2;
+		Debug.Log("Changed ");
 		distance = 4;
-		height = (float)1;
+		height = 1;
 	}
 	
-	public new virtual void SetTar6()
+	public virtual void SetTar6()
 	{
-		target = (Transform)target4;
-		Debug.Log((object)"Changed ");
+		target = target4;
+		Debug.Log("Changed ");
 		distance = 3.1f;
 		height = 1.18f;
 	}
@@ -71,56 +71,56 @@ public partial class SmoothFollow : MonoBehaviour
 	/// <summary>
 	/// Distance 1 and height 10 put the camera almost directly above hittarget.
 	/// </summary>
-	public new virtual void hit(Transform hittarget)
+	public virtual void hit(Transform hittarget)
 	{
-		target = (Transform)hittarget;
-		distance = (float)1;
+		target = hittarget;
+		distance = 1;
 		height = 10;
 	}
 	
-	public new virtual void SetTar2()
+	public virtual void SetTar2()
 	{
-		target = (Transform)target3;
+		target = target3;
 		distance = 3.1f;
 		height = 1.18f;
 	}
 	
-	public new virtual void SetTar3()
+	public virtual void SetTar3()
 	{
-		target = (Transform)targetgreen;
-		Debug.Log((object)"Changed ");
+		target = targetgreen;
+		Debug.Log("Changed ");
 		distance = 9.28f;
 		height = 4.72f;
 	}
 	
-	public new virtual void SetTar4()
+	public virtual void SetTar4()
 	{
-		target = (Transform)targetbumble;
-		Debug.Log((object)"Changed ");
+		target = targetbumble;
+		Debug.Log("Changed ");
 		distance = 9.28f;
 		height = 4.72f;
 	}
 	
-	public new virtual void SetTar5()
+	public virtual void SetTar5()
 	{
-		target = (Transform)targetwhite;
-		Debug.Log((object)"Changed ");
+		target = targetwhite;
+		Debug.Log("Changed ");
 		distance = 9.28f;
 		height = 4.72f;
 	}
 	
-	public new virtual void Fighting()
+	public virtual void Fighting()
 	{
-		target = (Transform)Fight;
-		Debug.Log((object)"Changed ");
+		target = Fight;
+		Debug.Log("Changed ");
 		distance = 1.13f;
 		height = 0.61f;
 	}
 	
-	public new virtual void Lc()
+	public virtual void Lc()
 	{
-		target = (Transform)LevelComp;
-		Debug.Log((object)"Changed ");
+		target = LevelComp;
+		Debug.Log("Changed ");
 		distance = 1.13f;
 		height = 0.61f;
 	}
@@ -133,7 +133,7 @@ public partial class SmoothFollow : MonoBehaviour
 	public virtual void LateUpdate()
 	{
 		// There is nothing to follow when the target is unset or destroyed.
-		if(!((bool)target)) return;
+		if(!target) return;
 		float wantedRotationAngle = target.eulerAngles.y;
 		float wantedHeight = target.position.y + height;
 		float currentRotationAngle = transform.eulerAngles.y;
@@ -147,10 +147,9 @@ public partial class SmoothFollow : MonoBehaviour
 		// Only yaw and height are smoothed. The horizontal position snaps to distance behind the
 		// target every frame.
 		transform.position -= currentRotation * Vector3.forward * distance; 
-		float _tempPosition = currentHeight;
-		Vector3 _tempPosition2 = transform.position;
-		_tempPosition2.y = _tempPosition;
-		transform.position = _tempPosition2;
+		Vector3 position = transform.position;
+		position.y = currentHeight;
+		transform.position = position;
 		// This aims after the final position is set, so the camera looks at the target from where
 		// it ends up.
 		transform.LookAt(target);

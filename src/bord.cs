@@ -14,7 +14,7 @@ public partial class bord : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		cam = ((Camera)(((GameObject)GameObject.FindGameObjectWithTag("MainCamera")).GetComponent<Camera>()));
+		cam = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>();
 		// Type 1 pins this object to the bottom-left screen corner and type 2 to the bottom-right,
 		// 8 units in front of the camera.
 		if (type == 1)
