@@ -26,12 +26,12 @@ public class Hit_Head : AS_BulletHiter
     public GameObject pene4;
     public GameObject pene7;
     public GameObject pene10;
-    private ScoreCalculator Sc;
+    private ScoreCalculator scoreCalculator;
 
     void Start()
     {
         // Found once at start; a head hit throws if the scene has no ScoreCalculator.
-        Sc = (ScoreCalculator)FindObjectOfType(typeof(ScoreCalculator));
+        scoreCalculator = (ScoreCalculator)FindObjectOfType(typeof(ScoreCalculator));
         head1 = false;
         head2 = false;
         head3 = false;
@@ -70,7 +70,7 @@ public class Hit_Head : AS_BulletHiter
                 if (!pene10)
                 {
                     head1 = true;
-                    Sc.ScoreCalculateHeadShot();
+                    scoreCalculator.ScoreCalculateHeadShot();
                 }
                 else
                 {
@@ -85,7 +85,7 @@ public class Hit_Head : AS_BulletHiter
                 {
                     head4 = true;
 
-                    Sc.ScoreCalculateHeadShot();
+                    scoreCalculator.ScoreCalculateHeadShot();
                 }
                 else
                 {
@@ -100,7 +100,7 @@ public class Hit_Head : AS_BulletHiter
                 {
                     head7 = true;
 
-                    Sc.ScoreCalculateHeadShot();
+                    scoreCalculator.ScoreCalculateHeadShot();
                 }
                 else
                 {
@@ -113,7 +113,7 @@ public class Hit_Head : AS_BulletHiter
             {
                 head10 = true;
 
-                Sc.ScoreCalculateHeadShot();
+                scoreCalculator.ScoreCalculateHeadShot();
                 return;
             }
         }
@@ -126,66 +126,66 @@ public class Hit_Head : AS_BulletHiter
         {
             head1 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
         if (hit.collider.gameObject.tag == "hit_head2")
         {
             head2 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
 
         if (hit.collider.gameObject.tag == "hit_head3")
         {
             head3 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
 
         if (hit.collider.gameObject.tag == "hit_head4")
         {
             head4 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
 
         if (hit.collider.gameObject.tag == "hit_head5")
         {
             head5 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
 
         if (hit.collider.gameObject.tag == "hit_head6")
         {
             head6 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
 
         if (hit.collider.gameObject.tag == "hit_head7")
         {
             head7 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
         if (hit.collider.gameObject.tag == "hit_head8")
         {
             head8 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
         if (hit.collider.gameObject.tag == "hit_head9")
         {
             head9 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
         if (hit.collider.gameObject.tag == "hit_head10")
         {
             head10 = true;
 
-            Sc.ScoreCalculateHeadShot();
+            scoreCalculator.ScoreCalculateHeadShot();
         }
 
 

@@ -2,69 +2,69 @@ using UnityEngine;
 
 public class TargetDestroyer : MonoBehaviour {
 	
-	private Transform Target;
-	private Transform tt;
-	private bool b;
-	private bool b2,b3,b4,b5;
+	private Transform player;
+	private Transform marker;
+	private bool destroyed1;
+	private bool destroyed2,destroyed3,destroyed4,destroyed5;
 	void Start () {
 		// Throws in Start if no object is tagged Player, since the lookup result is dereferenced.
-		Target = GameObject.FindGameObjectWithTag("Player").transform;
+		player = GameObject.FindGameObjectWithTag("Player").transform;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		transform.LookAt(Target);
-		// Each flag from b to b5 makes its marker, t1 to t5, get destroyed once, 0.02 s after
-		// Hit_Body reports that enemy.
-		if(Hit_Body.ene1 && !b)
+		transform.LookAt(player);
+		// Each flag from destroyed1 to destroyed5 makes its marker, t1 to t5, get destroyed once,
+		// 0.02 s after Hit_Body reports that enemy.
+		if(Hit_Body.ene1 && !destroyed1)
 		{
 			
 			
-			tt =GameObject.FindGameObjectWithTag("t1").transform;
+			marker =GameObject.FindGameObjectWithTag("t1").transform;
 			
 			
-			Destroy(tt.gameObject,0.02f);
-			b=true;
+			Destroy(marker.gameObject,0.02f);
+			destroyed1=true;
 		}
-		if(Hit_Body.ene2 && !b2)
+		if(Hit_Body.ene2 && !destroyed2)
 		{
 			
 			
-			tt =GameObject.FindGameObjectWithTag("t2").transform;
+			marker =GameObject.FindGameObjectWithTag("t2").transform;
 			
 			
-			Destroy(tt.gameObject,0.02f);
-			b2=true;
+			Destroy(marker.gameObject,0.02f);
+			destroyed2=true;
 		}
-		if(Hit_Body.ene3 && !b3)
+		if(Hit_Body.ene3 && !destroyed3)
 		{
 			
 			
-			tt =GameObject.FindGameObjectWithTag("t3").transform;
+			marker =GameObject.FindGameObjectWithTag("t3").transform;
 			
 			
-			Destroy(tt.gameObject,0.02f);
-			b3=true;
+			Destroy(marker.gameObject,0.02f);
+			destroyed3=true;
 		}
-		if(Hit_Body.ene4 && !b4)
+		if(Hit_Body.ene4 && !destroyed4)
 		{
 			
 			
-			tt =GameObject.FindGameObjectWithTag("t4").transform;
+			marker =GameObject.FindGameObjectWithTag("t4").transform;
 			
 			
-			Destroy(tt.gameObject,0.02f);
-			b4=true;
+			Destroy(marker.gameObject,0.02f);
+			destroyed4=true;
 		}
-		if(Hit_Body.ene5 && !b5)
+		if(Hit_Body.ene5 && !destroyed5)
 		{
 			
 			
-			tt =GameObject.FindGameObjectWithTag("t5").transform;
+			marker =GameObject.FindGameObjectWithTag("t5").transform;
 			
 			
-			Destroy(tt.gameObject,0.02f);
-			b5=true;
+			Destroy(marker.gameObject,0.02f);
+			destroyed5=true;
 		}
 		
 	}

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class bar : MonoBehaviour {
 
-	Vector3 zz ;
+	Vector3 scale ;
 	public static bool healtbtnchecker;
 	public GameObject bloodscreen;
 	public static bool bloodchecker;
@@ -118,11 +118,11 @@ public class bar : MonoBehaviour {
 			StartCoroutine("c_bloodscreen");
 			bloodchecker = true;
 		}
-		zz = transform.localScale;
+		scale = transform.localScale;
 		healtbtnchecker = true;
 		// Once the width drops below zero, the bar hides itself and barstop tells other scripts
 		// the player is dead.
-		if(zz.x<0)
+		if(scale.x<0)
 		{
 			barstop=true;
 			gameObject.SetActive(false);

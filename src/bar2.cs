@@ -45,7 +45,7 @@ public class bar2 : MonoBehaviour {
 	{
 
 		yield return new WaitForSeconds (0.1f);
-				GameObject.FindWithTag("MainCamera").gameObject.GetComponent<GameDialogs>().Dia_Failed();
+				GameObject.FindWithTag("MainCamera").GetComponent<GameDialogs>().Dia_Failed();
 				// Time scale 0 freezes the game behind the failure dialog; it must be set back
 				// elsewhere before play can resume.
 				Time.timeScale=0;

@@ -20,10 +20,10 @@ public class leftRaycast : MonoBehaviour {
 
 		 // The ray is 13 units long both in this direction vector and in the Raycast max distance;
 		 // change both together.
-		 Vector3 fwd = transform.TransformDirection (Vector3.left * 13);
-		Debug.DrawRay(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd, Color.red);
+		 Vector3 direction = transform.TransformDirection (Vector3.left * 13);
+		Debug.DrawRay(transform.position + frontoffSets, direction, Color.red);
 
-		if (Physics.Raycast(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd,  out hit , 13)) {
+		if (Physics.Raycast(transform.position + frontoffSets, direction,  out hit , 13)) {
 			if (hit.collider.tag == "crash") {
 
 				Dead ();
@@ -50,7 +50,7 @@ public class leftRaycast : MonoBehaviour {
 			}
 		}
 		// Runs even when Effect is unset, so a crash with no effect still removes the vehicle.
-		Destroy(heli.gameObject);
+		Destroy(heli);
 
 
 	}

@@ -188,8 +188,8 @@ public class playerControll : MonoBehaviour {
 				ene1.GetComponent<charterstop> ().enabled = false;
 				// Each enemy slot has its own gunparticles type, so swapping enemies between slots
 				// needs the matching component or GetComponent returns null here.
-				ene1.gameObject.GetComponent<gunparticles> ().enabled=false;
-				ene1.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene1.GetComponent<gunparticles> ().enabled=false;
+				ene1.GetComponent<AudioSource>().enabled=false;
 				
 				ene1.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -197,8 +197,8 @@ public class playerControll : MonoBehaviour {
 				check2 = true;
 				ene2.GetComponent<charterscript2> ().enabled = true;
 				ene2.GetComponent<charterstop> ().enabled = false;
-				ene2.gameObject.GetComponent<gunparticles1> ().enabled=false;
-				ene2.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene2.GetComponent<gunparticles1> ().enabled=false;
+				ene2.GetComponent<AudioSource>().enabled=false;
 				
 				ene2.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -206,8 +206,8 @@ public class playerControll : MonoBehaviour {
 				check3 = true;
 				ene3.GetComponent<charterscript2> ().enabled = true;
 				ene3.GetComponent<charterstop> ().enabled = false;
-				ene3.gameObject.GetComponent<gunparticles2> ().enabled=false;
-				ene3.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene3.GetComponent<gunparticles2> ().enabled=false;
+				ene3.GetComponent<AudioSource>().enabled=false;
 				
 				ene3.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -215,8 +215,8 @@ public class playerControll : MonoBehaviour {
 				check4 = true;
 				ene4.GetComponent<charterscript2> ().enabled = true;
 				ene4.GetComponent<charterstop> ().enabled = false;
-				ene4.gameObject.GetComponent<gunparticles3> ().enabled=false;
-				ene4.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene4.GetComponent<gunparticles3> ().enabled=false;
+				ene4.GetComponent<AudioSource>().enabled=false;
 				
 				ene4.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -224,8 +224,8 @@ public class playerControll : MonoBehaviour {
 				check5 = true;
 				ene5.GetComponent<charterscript2> ().enabled = true;
 				ene5.GetComponent<charterstop> ().enabled = false;
-				ene5.gameObject.GetComponent<gunparticles4> ().enabled=false;
-				ene5.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene5.GetComponent<gunparticles4> ().enabled=false;
+				ene5.GetComponent<AudioSource>().enabled=false;
 				
 				ene5.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -233,8 +233,8 @@ public class playerControll : MonoBehaviour {
 				check6 = true;
 				ene6.GetComponent<charterscript2> ().enabled = true;
 				ene6.GetComponent<charterstop> ().enabled = false;
-				ene6.gameObject.GetComponent<gunparticles5> ().enabled=false;
-				ene6.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene6.GetComponent<gunparticles5> ().enabled=false;
+				ene6.GetComponent<AudioSource>().enabled=false;
 				
 				ene6.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -242,8 +242,8 @@ public class playerControll : MonoBehaviour {
 				check7 = true;
 				ene7.GetComponent<charterscript2> ().enabled = true;
 				ene7.GetComponent<charterstop> ().enabled = false;
-				ene7.gameObject.GetComponent<gunparticles6> ().enabled=false;
-				ene7.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene7.GetComponent<gunparticles6> ().enabled=false;
+				ene7.GetComponent<AudioSource>().enabled=false;
 				
 				ene7.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -251,8 +251,8 @@ public class playerControll : MonoBehaviour {
 				check8 = true;
 				ene8.GetComponent<charterscript2> ().enabled = true;
 				ene8.GetComponent<charterstop> ().enabled = false;
-				ene8.gameObject.GetComponent<gunparticles7> ().enabled=false;
-				ene8.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene8.GetComponent<gunparticles7> ().enabled=false;
+				ene8.GetComponent<AudioSource>().enabled=false;
 				
 				ene8.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -260,8 +260,8 @@ public class playerControll : MonoBehaviour {
 				check9 = true;
 				ene9.GetComponent<charterscript2> ().enabled = true;
 				ene9.GetComponent<charterstop> ().enabled = false;
-				ene9.gameObject.GetComponent<gunparticles8> ().enabled=false;
-				ene9.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene9.GetComponent<gunparticles8> ().enabled=false;
+				ene9.GetComponent<AudioSource>().enabled=false;
 				
 				ene9.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -269,8 +269,8 @@ public class playerControll : MonoBehaviour {
 				check10 = true;
 				ene10.GetComponent<charterscript2> ().enabled = true;
 				ene10.GetComponent<charterstop> ().enabled = false;
-				ene10.gameObject.GetComponent<gunparticles9> ().enabled=false;
-				ene10.gameObject.GetComponent<AudioSource>().enabled=false;
+				ene10.GetComponent<gunparticles9> ().enabled=false;
+				ene10.GetComponent<AudioSource>().enabled=false;
 				
 				ene10.GetComponent<Animation>().CrossFade("walk");
 			}
@@ -283,7 +283,7 @@ public class playerControll : MonoBehaviour {
 	/// </summary>
 	void OnTriggerExit(Collider col)
 	{
-		if (col.GetComponent<Collider>().tag == "dd") {	
+		if (col.tag == "dd") {	
 		}
 
 		
@@ -293,8 +293,8 @@ public class playerControll : MonoBehaviour {
 	{
 		// Cutscene trigger: the trigger object is hidden so it cannot fire twice, then the radar,
 		// some enemies and the player mesh are switched off for the talk scene.
-		if (col.GetComponent<Collider>().tag == "indi") {	
-			col.GetComponent<Collider>().gameObject.SetActive(false);
+		if (col.tag == "indi") {	
+			col.gameObject.SetActive(false);
 			
 			transform.GetComponent<RadarSystem>().enabled=false;
 			ene1.SetActive(true);
@@ -315,8 +315,8 @@ public class playerControll : MonoBehaviour {
 			StartCoroutine("level1Video2");
 		}
 
-		if (col.GetComponent<Collider>().tag == "indi2") {	
-			col.GetComponent<Collider>().gameObject.SetActive(false);
+		if (col.tag == "indi2") {	
+			col.gameObject.SetActive(false);
 			
 			transform.GetComponent<RadarSystem>().enabled=false;
 			ene1.SetActive(true);
@@ -335,9 +335,9 @@ public class playerControll : MonoBehaviour {
 
 
 		// The briefcase pickup is hidden at once so the success dialog is queued only once.
-		if (col.GetComponent<Collider>().tag == "bcase")
+		if (col.tag == "bcase")
 		{
-			col.GetComponent<Collider>().gameObject.SetActive(false);
+			col.gameObject.SetActive(false);
 			StartCoroutine("levelComplete");
 		}
 	}

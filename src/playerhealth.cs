@@ -241,7 +241,7 @@ if(Application.loadedLevel==7){
 			
 			yield return new WaitForSeconds(0.200f);
 			
-			maincamera.gameObject.GetComponent<GameDialogs>().Dia_Failed();
+			maincamera.GetComponent<GameDialogs>().Dia_Failed();
 			
 			
 			// Relies on child index 6 under the object tagged ui.
@@ -294,7 +294,7 @@ if(Application.loadedLevel==7){
 		bullet.gameObject.SetActive(false);
 		bloodscreen.SetActive(false);
 		print("complete");
-		maincamera.gameObject.GetComponent<GameDialogs>().Dia_Success();
+		maincamera.GetComponent<GameDialogs>().Dia_Success();
 		
 		GameObject.FindWithTag("ui").transform.GetChild(6).gameObject.SetActive(false);
 		

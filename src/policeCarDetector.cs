@@ -20,9 +20,9 @@ public class policeCarDetector : MonoBehaviour {
 		// The ray reaches 10 units ahead; this length appears twice and must stay matched in both
 		// places.
 		Vector3 fwd = transform.TransformDirection (Vector3.forward *10);
-		Debug.DrawRay(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd, Color.red);
+		Debug.DrawRay(transform.position + frontoffSets, fwd, Color.red);
 		
-		if (Physics.Raycast(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd,  out hit , 10)) {
+		if (Physics.Raycast(transform.position + frontoffSets, fwd,  out hit , 10)) {
 			if (hit.collider.tag == "police") {
 				
 				// Only the walker's movement script is disabled; nothing here turns it back on.

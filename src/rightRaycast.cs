@@ -21,10 +21,10 @@ public class rightRaycast : MonoBehaviour {
 
 		 // Mirror of leftRaycast: the same 13 unit length is used in the direction and the Raycast
 		 // distance, pointing right instead of left.
-		 Vector3 fwd = transform.TransformDirection (Vector3.right *13);
-		Debug.DrawRay(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd, Color.red);
+		 Vector3 direction = transform.TransformDirection (Vector3.right *13);
+		Debug.DrawRay(transform.position + frontoffSets, direction, Color.red);
 		
-		if (Physics.Raycast(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd,  out hit , 13)) {
+		if (Physics.Raycast(transform.position + frontoffSets, direction,  out hit , 13)) {
 			if (hit.collider.tag == "crash") {
 				
 				Dead ();
@@ -51,7 +51,7 @@ public class rightRaycast : MonoBehaviour {
 			}
 		}
 		// Destroys the vehicle whether or not the debris was spawned, since Effect may be unset.
-		Destroy(heli.gameObject);
+		Destroy(heli);
 
 
 	}

@@ -75,8 +75,6 @@ namespace UnityEngine
 			if (inScene) Host.scene.Add(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
-
 		public bool activeSelf { get { return active; } }
 
 		public bool activeInHierarchy
